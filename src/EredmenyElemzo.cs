@@ -10,7 +10,7 @@ namespace ConsoleApp1
         }
         public bool NemVoltX(string asd)
         {
-            return !asd.Contains('x');
+            return !asd.Contains('X');
 
         }
     }
