@@ -8,7 +8,7 @@ namespace ConsoleApp1
     {
         private static void Toto()
         {
-            List<(int Evkod, int Fordulo, int Het, int TelitalalatSzam, long Nyeremeny, string Eredmeny)> eredmenyek = new List<(int Evkod, int Fordulo, int Het, int TelitalalatSzam, long Nyeremeny, string Eredmeny)>();
+            List<(int Evkod, int Het, int Fordulo, int TelitalalatSzam, long Nyeremeny, string Eredmeny)> eredmenyek = new List<(int Evkod, int Het, int Fordulo, int TelitalalatSzam, long Nyeremeny, string Eredmeny)>();
             var regiEredmenyek = new FileStream("toto.txt", FileMode.Open);
             var elsoBeolvas = new StreamReader(regiEredmenyek);
             string rekordfejlec = elsoBeolvas.ReadLine();
@@ -64,8 +64,8 @@ namespace ConsoleApp1
             Console.WriteLine("\tLegnagyobb:");
 
             Console.WriteLine($"\t{fejlec[0]}: {eredmenyek[leghagyobNyeremeny.index].Evkod}");
-            Console.WriteLine($"\t{fejlec[1]}: {eredmenyek[leghagyobNyeremeny.index].Fordulo}");
-            Console.WriteLine($"\t{fejlec[2]}: {eredmenyek[leghagyobNyeremeny.index].Het}");
+            Console.WriteLine($"\t{fejlec[1]}: {eredmenyek[leghagyobNyeremeny.index].Het}");
+            Console.WriteLine($"\t{fejlec[2]}: {eredmenyek[leghagyobNyeremeny.index].Fordulo}");
             Console.WriteLine($"\tTelitalálat: {eredmenyek[leghagyobNyeremeny.index].TelitalalatSzam}");
             Console.WriteLine($"\tNyeremény: {eredmenyek[leghagyobNyeremeny.index].Nyeremeny}");
             Console.WriteLine("\t" + fejlec[5] + ": " + eredmenyek[leghagyobNyeremeny.index].Eredmeny);
@@ -73,8 +73,8 @@ namespace ConsoleApp1
             Console.WriteLine();
             Console.WriteLine("\tLegkisebb:");
             Console.WriteLine($"\t{fejlec[0]}: {eredmenyek[leg_kisebb_nyeremeny.index].Evkod}");
-            Console.WriteLine($"\t{fejlec[1]}: {eredmenyek[leg_kisebb_nyeremeny.index].Fordulo}");
-            Console.WriteLine($"\t{fejlec[2]}: {eredmenyek[leg_kisebb_nyeremeny.index].Het}");
+            Console.WriteLine($"\t{fejlec[1]}: {eredmenyek[leg_kisebb_nyeremeny.index].Het}");
+            Console.WriteLine($"\t{fejlec[2]}: {eredmenyek[leg_kisebb_nyeremeny.index].Fordulo}");
             Console.WriteLine($"\tTelitalálat: {eredmenyek[leg_kisebb_nyeremeny.index].TelitalalatSzam}");
             Console.WriteLine($"\tNyeremény: {eredmenyek[leg_kisebb_nyeremeny.index].Nyeremeny}");
             Console.WriteLine("\t" + fejlec[5] + ": " + eredmenyek[leg_kisebb_nyeremeny.index].Eredmeny);
