@@ -8,9 +8,9 @@ namespace ConsoleApp1
         public EredmenyElemzo()
         {
         }
-        public bool NemVoltX(string asd)
+        public bool NemVoltX(string eredmeny)
         {
-            return !asd.Contains('X');
+            return !eredmeny.Contains('X');
 
         }
     }

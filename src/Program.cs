@@ -35,24 +35,24 @@ namespace ConsoleApp1
 
 
             long nyeremenySum = 0;
-            (long nyeregy, int index) leghagyobNyeremeny = (0, 0);
-            (long nyeregy, int index) leg_kisebb_nyeremeny = (long.MaxValue, 0);
+            (long nyeremeny, int index) legnagyobbNyeremeny = (0, 0);
+            (long nyeremeny, int index) legkisebbNyeremeny = (long.MaxValue, 0);
 
             foreach (var eredmeny in eredmenyek)
             {
                 telitalalatosSzelvenyekSzama += eredmeny.TelitalalatSzam;
                 fordulokSzama++;
                 var atmenetiNyereseg = eredmeny.Nyeremeny * eredmeny.TelitalalatSzam;
-                if (eredmeny.Nyeremeny > leghagyobNyeremeny.nyeregy)
+                if (eredmeny.Nyeremeny > legnagyobbNyeremeny.nyeremeny)
                 {
-                    leghagyobNyeremeny.nyeregy = eredmeny.Nyeremeny;
-                    leghagyobNyeremeny.index = fordulokSzama - 1;
+                    legnagyobbNyeremeny.nyeremeny = eredmeny.Nyeremeny;
+                    legnagyobbNyeremeny.index = fordulokSzama - 1;
                 }
                 nyeremenySum += atmenetiNyereseg;
-                if (eredmeny.TelitalalatSzam > 0 && leg_kisebb_nyeremeny.nyeregy > eredmeny.Nyeremeny)
+                if (eredmeny.TelitalalatSzam > 0 && legkisebbNyeremeny.nyeremeny > eredmeny.Nyeremeny)
                 {
-                    leg_kisebb_nyeremeny.nyeregy = eredmeny.Nyeremeny;
-                    leg_kisebb_nyeremeny.index = fordulokSzama - 1;
+                    legkisebbNyeremeny.nyeremeny = eredmeny.Nyeremeny;
+                    legkisebbNyeremeny.index = fordulokSzama - 1;
                 }
             }
             nyeremenySum /= fordulokSzama;
@@ -63,21 +63,21 @@ namespace ConsoleApp1
             Console.WriteLine("6. feladat:");
             Console.WriteLine("\tLegnagyobb:");
 
-            Console.WriteLine($"\t{fejlec[0]}: {eredmenyek[leghagyobNyeremeny.index].Evkod}");
-            Console.WriteLine($"\t{fejlec[1]}: {eredmenyek[leghagyobNyeremeny.index].Het}");
-            Console.WriteLine($"\t{fejlec[2]}: {eredmenyek[leghagyobNyeremeny.index].Fordulo}");
-            Console.WriteLine($"\tTelitalálat: {eredmenyek[leghagyobNyeremeny.index].TelitalalatSzam}");
-            Console.WriteLine($"\tNyeremény: {eredmenyek[leghagyobNyeremeny.index].Nyeremeny}");
-            Console.WriteLine("\t" + fejlec[5] + ": " + eredmenyek[leghagyobNyeremeny.index].Eredmeny);
+            Console.WriteLine($"\t{fejlec[0]}: {eredmenyek[legnagyobbNyeremeny.index].Evkod}");
+            Console.WriteLine($"\t{fejlec[1]}: {eredmenyek[legnagyobbNyeremeny.index].Het}");
+            Console.WriteLine($"\t{fejlec[2]}: {eredmenyek[legnagyobbNyeremeny.index].Fordulo}");
+            Console.WriteLine($"\tTelitalálat: {eredmenyek[legnagyobbNyeremeny.index].TelitalalatSzam}");
+            Console.WriteLine($"\tNyeremény: {eredmenyek[legnagyobbNyeremeny.index].Nyeremeny}");
+            Console.WriteLine("\t" + fejlec[5] + ": " + eredmenyek[legnagyobbNyeremeny.index].Eredmeny);
 
             Console.WriteLine();
             Console.WriteLine("\tLegkisebb:");
-            Console.WriteLine($"\t{fejlec[0]}: {eredmenyek[leg_kisebb_nyeremeny.index].Evkod}");
-            Console.WriteLine($"\t{fejlec[1]}: {eredmenyek[leg_kisebb_nyeremeny.index].Het}");
-            Console.WriteLine($"\t{fejlec[2]}: {eredmenyek[leg_kisebb_nyeremeny.index].Fordulo}");
-            Console.WriteLine($"\tTelitalálat: {eredmenyek[leg_kisebb_nyeremeny.index].TelitalalatSzam}");
-            Console.WriteLine($"\tNyeremény: {eredmenyek[leg_kisebb_nyeremeny.index].Nyeremeny}");
-            Console.WriteLine("\t" + fejlec[5] + ": " + eredmenyek[leg_kisebb_nyeremeny.index].Eredmeny);
+            Console.WriteLine($"\t{fejlec[0]}: {eredmenyek[legkisebbNyeremeny.index].Evkod}");
+            Console.WriteLine($"\t{fejlec[1]}: {eredmenyek[legkisebbNyeremeny.index].Het}");
+            Console.WriteLine($"\t{fejlec[2]}: {eredmenyek[legkisebbNyeremeny.index].Fordulo}");
+            Console.WriteLine($"\tTelitalálat: {eredmenyek[legkisebbNyeremeny.index].TelitalalatSzam}");
+            Console.WriteLine($"\tNyeremény: {eredmenyek[legkisebbNyeremeny.index].Nyeremeny}");
+            Console.WriteLine("\t" + fejlec[5] + ": " + eredmenyek[legkisebbNyeremeny.index].Eredmeny);
 
 
             var eredmenyElemzo = new EredmenyElemzo();
