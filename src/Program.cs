@@ -10,13 +10,13 @@ namespace ConsoleApp1
         {
             List<(int Evkod, int Het, int Fordulo, int TelitalalatSzam, long Nyeremeny, string Eredmeny)> eredmenyek = new List<(int Evkod, int Het, int Fordulo, int TelitalalatSzam, long Nyeremeny, string Eredmeny)>();
             var regiEredmenyek = new FileStream("toto.txt", FileMode.Open);
-            var elsoBeolvas = new StreamReader(regiEredmenyek);
-            string rekordfejlec = elsoBeolvas.ReadLine();
-            var fejlec = rekordfejlec.Split(';');
-            rekordfejlec = elsoBeolvas.ReadLine();
-            while (rekordfejlec != null)
+            var olvaso = new StreamReader(regiEredmenyek);
+            string sor = olvaso.ReadLine();
+            var fejlec = sor.Split(';');
+            sor = olvaso.ReadLine();
+            while (sor != null)
             {
-                var rekord = rekordfejlec.Split(';');
+                var rekord = sor.Split(';');
                 eredmenyek.Add((
                     int.Parse(rekord[0]),
                     int.Parse(rekord[1]),
@@ -25,9 +25,9 @@ namespace ConsoleApp1
                     Convert.ToInt64(rekord[4]),
                     rekord[5]
                 ));
-                rekordfejlec = elsoBeolvas.ReadLine();
+                sor = olvaso.ReadLine();
             }
-            elsoBeolvas.Close();
+            olvaso.Close();
             regiEredmenyek.Close();
             int fordulokSzama = 0;
             int telitalalatosSzelvenyekSzama = 0;
