@@ -42,13 +42,12 @@ namespace ConsoleApp1
             {
                 telitalalatosSzelvenyekSzama += eredmeny.TelitalalatSzam;
                 fordulokSzama++;
-                var atmenetiNyereseg = eredmeny.Nyeremeny * eredmeny.TelitalalatSzam;
                 if (eredmeny.Nyeremeny > legnagyobbNyeremeny.nyeremeny)
                 {
                     legnagyobbNyeremeny.nyeremeny = eredmeny.Nyeremeny;
                     legnagyobbNyeremeny.index = fordulokSzama - 1;
                 }
-                nyeremenySum += atmenetiNyereseg;
+                nyeremenySum += eredmeny.Nyeremeny * eredmeny.TelitalalatSzam;
                 if (eredmeny.TelitalalatSzam > 0 && legkisebbNyeremeny.nyeremeny > eredmeny.Nyeremeny)
                 {
                     legkisebbNyeremeny.nyeremeny = eredmeny.Nyeremeny;
